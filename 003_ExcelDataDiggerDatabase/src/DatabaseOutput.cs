@@ -278,7 +278,7 @@ namespace ExcelDataDigger.Database
 		
 		protected override void DoExportToFile (StreamWriter wr, XLSDataIterator valuesReader)
 		{
-			if (DatabaseSettings.ExportMode == DatabaseSettings.DatabaseExportMode.Replace)
+			if (DatabaseSettings.ExportMode == DatabaseSettings.DatabaseExportMode.REPLACE)
 			{
 				wr.WriteLine(RemoveStatement());
 			}
@@ -313,7 +313,7 @@ namespace ExcelDataDigger.Database
 				cmd.Connection = odc;
 				cmd.CommandType = System.Data.CommandType.Text;
 				cmd.Transaction = trn;
-				if (DatabaseSettings.ExportMode == DatabaseSettings.DatabaseExportMode.Replace)
+				if (DatabaseSettings.ExportMode == DatabaseSettings.DatabaseExportMode.REPLACE)
 				{
 					cmd.CommandText = RemoveStatement();
 					try{
@@ -354,7 +354,7 @@ namespace ExcelDataDigger.Database
 		protected override void MakePreview (StringBuilder preview, XLSDataIterator valuesReader)
 		{
 			int cnt = 0;
-			if (DatabaseSettings.ExportMode == DatabaseSettings.DatabaseExportMode.Replace)
+			if (DatabaseSettings.ExportMode == DatabaseSettings.DatabaseExportMode.REPLACE)
 			{
 				preview.AppendLine(RemoveStatement());
 			}

@@ -61,7 +61,7 @@ namespace ExcelDataDigger.XLSDataReader
                     // Only column-type areas are used, and an area applies when either its column
                     // span or its row span covers the current cell.
                     var areas = from d in DataSettings.Areas
-                                where (d.DataAreaType == DataAreaType.Column &&
+                                where (d.DataAreaType == DataAreaType.Dimension &&
                                        (d.StartColumn <= col && col <= d.EndColumn ||
                                         d.StartRow <= row && row <= d.EndRow))
                                 select d;
@@ -77,13 +77,13 @@ namespace ExcelDataDigger.XLSDataReader
                         else
                             row1 = da.StartRow;
                         Dimension dim = (Dimension)da;
-                        if (dim.DimensionType == DimensionType.Reference)
+                        if (dim.DimensionType == DimensionType.Default)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetValue(row1, col1).ToString() });
-                        else if (dim.DimensionType == DimensionType.Text)
+                        else if (dim.DimensionType == DimensionType.UserDefinedConstant)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = dim.Value });
-                        else if (dim.DimensionType == DimensionType.Variable)
+                        else if (dim.DimensionType == DimensionType.ConstantByCell)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetValue(((DataArea)dim).StartRow, ((DataArea)dim).StartColumn).ToString() });
-                        else if (dim.DimensionType == DimensionType.WorksheetName)
+                        else if (dim.DimensionType == DimensionType.ConstantByWorksheetName)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetName()});
                     }
 

@@ -76,7 +76,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 		protected void AddItemToList(DataArea dataArea, bool setActive = false, int index = -1)
 		{
 			ListViewItem listViewItem = new ListViewItem();
-			if (dataArea.DataAreaType == DataAreaType.dtFact)
+			if (dataArea.DataAreaType == DataAreaType.Fact)
 			{
 				listViewItem.Text = "F";
 				listViewItem.Font = new Font(listViewItem.Font, FontStyle.Bold);
@@ -316,7 +316,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 
 		private void lstDataAreas_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			if (SelectedDataArea.DataAreaType == DataAreaType.dtFact)
+			if (SelectedDataArea.DataAreaType == DataAreaType.Fact)
 			{
 				OnEditFact((Fact)SelectedDataArea, new SchemaChecker(DataSettings));
 				return;
