@@ -27,10 +27,10 @@ namespace ExcelDataDigger.Schemas
         {
             Schema schema = null;
             // Returns null when the file cannot be read or its root is broken. Errors inside a
-            // section are handled in FromXml.
+            // section are handled in FromXml. Whitespace is kept so that a tab separator survives.
             try
             {
-                var doc = XDocument.Load(fileName);
+                var doc = XDocument.Load(fileName, LoadOptions.PreserveWhitespace);
                 schema = FromXML.FromXml(doc);
             }
             catch (Exception)

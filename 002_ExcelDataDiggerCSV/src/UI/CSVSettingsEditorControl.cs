@@ -57,7 +57,7 @@ namespace ExcelDataDigger.CSV.UI
 		{
 			if (csvSettings != null)
 			{
-				cbSeparator.SelectedText = VisibleSeparator(csvSettings.Separator);
+				cbSeparator.Text = VisibleSeparator(csvSettings.Separator);
 				tbQuoteSign.Text = csvSettings.QuoteSign;
 				cbQuoteAll.Checked = csvSettings.NeedQuoteAll;
 				cbNeedHeader.Checked = csvSettings.NeedHeader;

@@ -98,6 +98,12 @@ namespace ExcelDataDigger.Schemas.Serialize
                         fact.Values.Add(value);
                     }
                 }
+                else
+                {
+                    var dimension = (Dimension)area;
+                    dimension.DimensionType = (DimensionType)Enum.Parse(typeof(DimensionType), areaElement.Element("DimensionType").Value);
+                    dimension.Value = areaElement.Element("Value").Value;
+                }
 
                 // Define how to store data now
                 if (area.DataAreaType == DataAreaType.Fact)

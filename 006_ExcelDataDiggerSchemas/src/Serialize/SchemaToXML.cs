@@ -77,6 +77,15 @@ namespace ExcelDataDigger.Schemas.Serialize
                 xarea.Add(values);
             }
 
+            // dimension related section: where the value comes from, and the constant itself
+            if (area.DataAreaType == DataAreaType.Dimension)
+            {
+                var dimension = (Dimension)area;
+
+                xarea.Add(new XElement("DimensionType", dimension.DimensionType));
+                xarea.Add(new XElement("Value", dimension.Value));
+            }
+
             return xarea;
         }
 
