@@ -63,9 +63,9 @@ namespace ExcelDataDigger.Base
             {
                 // StreamWriter creates the file or overwrites an existing one.
                 streamWriter = new StreamWriter(fileName);
-                // The file receives exactly the preview text, so its content is whatever
-                // MakePreview writes.
-                streamWriter.Write(Preview());
+                // The file receives the whole output, not the preview, which stops after
+                // MaxPreviewRows.
+                DoExportToFile(streamWriter, new XLSDataIterator(WS, DataSettings));
                 cleanExit = true;
             }
             catch (IOException)

@@ -46,23 +46,24 @@ namespace ExcelDataDigger.XLSDataReader
 
         /// <summary>
         /// Lazily walks the fact area, yielding one CellValue per fact position. End row and end
-        /// column are exclusive here.
+        /// column are inclusive, as in DataArea.Contain.
         /// </summary>
         public IEnumerable<CellValue> Values()
         {
-            for (int row = Fact.StartRow; row < Fact.EndRow; )
+            for (int row = Fact.StartRow; row <= Fact.EndRow; )
             {
-                for (int col = Fact.StartColumn; col < Fact.EndColumn; )
+                for (int col = Fact.StartColumn; col <= Fact.EndColumn; )
                 {
                     CellValue cell = new CellValue();
 
                     readFact(cell, row, col, Fact);
 
-                    // Only column-type areas are used, and an area applies when either its column
-                    // span or its row span covers the current cell.
+                    // Only dimensions are used. A constant kind applies to every cell, a Default one
+                    // only when either its column span or its row span covers the current cell.
                     var areas = from d in DataSettings.Areas
                                 where (d.DataAreaType == DataAreaType.Dimension &&
-                                       (d.StartColumn <= col && col <= d.EndColumn ||
+                                       (((Dimension)d).DimensionType != DimensionType.Default ||
+                                        d.StartColumn <= col && col <= d.EndColumn ||
                                         d.StartRow <= row && row <= d.EndRow))
                                 select d;
 

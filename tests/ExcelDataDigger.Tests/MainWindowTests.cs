@@ -54,7 +54,8 @@ namespace ExcelDataDigger.Tests
                 ws.Workbook.Worksheets.Add("Notes");
             });
             var schema = SalesSchema();
-            schema.DataSettings.GetFact().EndRow = 4;
+            schema.DataSettings.GetFact().EndRow = 3;
+            schema.DataSettings.GetFact().EndColumn = 3;
             string schemaFile = Path.GetTempFileName();
             Assert.True(SchemaHelper.SaveSchema(schema, schemaFile));
 

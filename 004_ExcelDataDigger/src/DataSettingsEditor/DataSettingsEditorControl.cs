@@ -2,12 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using ExcelDataDigger.DataSettingsEditor.Editors;
 using ExcelDataDigger.Schemas;
 using ExcelDataDigger.Schemas.UI;
 using ExcelDataDigger.XLSDataReader;
 using OfficeOpenXml;
+using OfficeOpenXml.Style;
 
 namespace ExcelDataDigger.DataSettingsEditor
 {
@@ -492,6 +494,27 @@ namespace ExcelDataDigger.DataSettingsEditor
 
 		private void mnuClick_ShowCellInfo(object sender, EventArgs e)
 		{
+			MenuItem menuItem = (MenuItem)sender;
+			if (menuItem == null)
+			{
+				return;
+			}
+			DataGridSelectionInfo dataGridSelectionInfo = (DataGridSelectionInfo)menuItem.Tag;
+			int row = dataGridSelectionInfo.StartRow + 1;
+			int column = dataGridSelectionInfo.StartColumn + 1;
+			object value = WS.GetValue(row, column);
+			CellProps cellProps = WS.PropsAt(row, column);
+			StringBuilder text = new StringBuilder();
+			text.AppendLine("Address: " + dataGridSelectionInfo.Address);
+			text.AppendLine("Value: " + value);
+			text.AppendLine(string.Format("Font: {0} {1}{2}{3}{4}{5}", cellProps.sFontName, cellProps.FontSize,
+				cellProps.IsFontBold ? ", bold" : "", cellProps.IsFontItalic ? ", italic" : "",
+				cellProps.IsUnderline ? ", underline" : "", cellProps.IsStrike ? ", strike" : ""));
+			text.AppendLine("Font colour: " + cellProps.FontColor);
+			text.AppendLine("Background colour: " + cellProps.BackgroundColor);
+			text.AppendLine("Horizontal alignment: " + (ExcelHorizontalAlignment)cellProps.HorizontalAlignment);
+			text.AppendLine("Merge id: " + cellProps.MergeID);
+			MessageBox.Show(this, text.ToString(), "Cell information");
 		}
 
 		private void mnuClick_AddSingleCellAsDimension(object sender, EventArgs e)
