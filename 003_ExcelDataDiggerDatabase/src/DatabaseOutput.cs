@@ -173,9 +173,24 @@ namespace ExcelDataDigger.Database
 			}
 		}
 		
+		private static readonly string[] KeyWords =
+		{
+			"all", "alter", "analyse", "analyze", "and", "any", "array", "as", "asc", "asymmetric", "authorization",
+			"between", "binary", "both", "by", "case", "cast", "check", "collate", "collation", "column", "concurrently",
+			"constraint", "create", "cross", "current_catalog", "current_date", "current_role", "current_schema",
+			"current_time", "current_timestamp", "current_user", "default", "deferrable", "delete", "desc", "distinct",
+			"do", "drop", "else", "end", "except", "exists", "false", "fetch", "for", "foreign", "freeze", "from", "full",
+			"grant", "group", "having", "ilike", "in", "index", "initially", "inner", "insert", "intersect", "into", "is",
+			"isnull", "join", "key", "lateral", "leading", "left", "like", "limit", "localtime", "localtimestamp",
+			"natural", "not", "notnull", "null", "offset", "on", "only", "or", "order", "outer", "overlaps", "placing",
+			"primary", "references", "returning", "right", "select", "session_user", "set", "similar", "some",
+			"symmetric", "table", "tablesample", "then", "to", "trailing", "true", "union", "unique", "update", "user",
+			"using", "values", "variadic", "verbose", "view", "when", "where", "window", "with"
+		};
+
 		static private bool IsKeyWord(string value)
 		{
-			return false;
+			return Array.Exists(KeyWords, k => string.Equals(k, value, StringComparison.OrdinalIgnoreCase));
 		}
 		
 		public static bool NeedQuote(string value)
@@ -254,7 +269,8 @@ namespace ExcelDataDigger.Database
 			
 			foreach(MappingItem mp in DatabaseSettings.MappingItems)
 			{
-				string qq = cellValue[mp.Range];
+				// The tab lists a single-value fact by its title, while its value carries GetValueTitle.
+				string qq = cellValue[mp.Range] ?? (cellValue.Fact.Count == 1 && mp.Range == DataSettings.GetFact().Title ? cellValue.Fact[0].Value : null);
 				if (qq != null)
 				{
 					if (Columns.Length > 0)
