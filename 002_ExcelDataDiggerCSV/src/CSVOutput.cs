@@ -16,6 +16,9 @@ namespace ExcelDataDigger.CSV
     public class CSVOutput : OutputBase
     {
         private CSVSettings CSVSettings { get; set; }
+        // Set once the current line holds a value, so that an empty first value still gets its
+        // separator.
+        private bool lineStarted;
 
         public CSVOutput(XLSFile xlsFile, int worksheetIndex, DataSettings dataSettings, CSVSettings csvSettings)
         {
@@ -33,10 +36,10 @@ namespace ExcelDataDigger.CSV
 
         private void AppendOneValue(StringBuilder line, string value)
         {
-            // A separator goes before every value except the first, judged by the builder's
-            // length. So each builder must hold exactly one line.
-            if (line.Length > 0)
+            // A separator goes before every value except the first of the line.
+            if (lineStarted)
             { line.Append(CSVSettings.Separator); }
+            lineStarted = true;
 
             // A value is quoted when all values must be quoted or when it contains the quote sign
             // itself. Other values are written as they are.
@@ -48,6 +51,7 @@ namespace ExcelDataDigger.CSV
 
         private void AppendHeader(StringBuilder line, bool CRLF = false)
         {
+            lineStarted = false;
             // Measure titles go first or last, by FactIsFirst. AppendCellValue must follow the
             // same order so that titles line up with data columns.
             if (CSVSettings.FactIsFirst)
@@ -73,6 +77,7 @@ namespace ExcelDataDigger.CSV
 
         private void AppendCellValue(StringBuilder line, CellValue cellValue, bool CRLF = false)
         {
+            lineStarted = false;
             if (CSVSettings.FactIsFirst)
             {
                 foreach (AreaValue areaValue in cellValue.Fact)
@@ -112,8 +117,7 @@ namespace ExcelDataDigger.CSV
 
         protected override void MakePreview(StringBuilder preview, XLSDataIterator valuesReader)
         {
-            // The header is appended straight into the preview. This works only while the preview
-            // is still empty.
+            // The header is appended straight into the preview.
             if (CSVSettings.NeedHeader)
             { AppendHeader(preview, true); }
 

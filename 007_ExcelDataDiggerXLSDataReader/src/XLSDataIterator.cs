@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ExcelDataDigger.Schemas;
@@ -26,7 +27,7 @@ namespace ExcelDataDigger.XLSDataReader
 
         /// <summary>
         /// Reads ValuesCount adjacent cells starting at (row, column), moving right for horizontal
-        /// values and down for vertical ones. A null cell value throws on ToString.
+        /// values and down for vertical ones. An empty cell reads as an empty string.
         /// </summary>
         private void readFact(CellValue cellValue, int row, int column, Fact fact)
         {
@@ -35,7 +36,7 @@ namespace ExcelDataDigger.XLSDataReader
             for (int i = 0; i < Fact.ValuesCount; i++)
             {
                 Value value = Fact.Values[i];
-                cellValue.Fact.Add(new AreaValue {Title = fact.GetValueTitle(value.Title), ValueTitle = value.Title, Value = WS.GetValue(r, c).ToString()});
+                cellValue.Fact.Add(new AreaValue {Title = fact.GetValueTitle(value.Title), ValueTitle = value.Title, Value = Convert.ToString(WS.GetValue(r, c))});
 
                 if (Fact.ValuesDirection == ValuesDirection.Horizontal)
                     c++;
@@ -79,11 +80,11 @@ namespace ExcelDataDigger.XLSDataReader
                             row1 = da.StartRow;
                         Dimension dim = (Dimension)da;
                         if (dim.DimensionType == DimensionType.Default)
-                            cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetValue(row1, col1).ToString() });
+                            cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = Convert.ToString(WS.GetValue(row1, col1)) });
                         else if (dim.DimensionType == DimensionType.UserDefinedConstant)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = dim.Value });
                         else if (dim.DimensionType == DimensionType.ConstantByCell)
-                            cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetValue(((DataArea)dim).StartRow, ((DataArea)dim).StartColumn).ToString() });
+                            cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = Convert.ToString(WS.GetValue(((DataArea)dim).StartRow, ((DataArea)dim).StartColumn)) });
                         else if (dim.DimensionType == DimensionType.ConstantByWorksheetName)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetName()});
                     }

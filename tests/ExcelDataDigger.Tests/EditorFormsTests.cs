@@ -2,6 +2,7 @@ using ExcelDataDigger.Database.UI;
 using ExcelDataDigger.DataSettingsEditor;
 using ExcelDataDigger.DataSettingsEditor.Editors;
 using ExcelDataDigger.Schemas;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -29,6 +30,29 @@ namespace ExcelDataDigger.Tests
                 Assert.Equal(DimensionType.UserDefinedConstant, d.DimensionType);
                 Assert.Equal("Norway", d.Value);
                 Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { d.StartRow, d.StartColumn, d.EndRow, d.EndColumn });
+            }
+        }
+
+        [Fact]
+        public void EditFactValueFormStaysOpenWithoutName()
+        {
+            using (var form = new EditFactValueForm(new Value { Title = "" }, new SchemaChecker(new DataSettings())))
+            using (var clicker = new Timer { Interval = 100 })
+            using (var closer = new Timer { Interval = 100 })
+            {
+                // Clicks Save on the dialog, then Cancel, which ends the dialog with Cancel only if
+                // Save left it open. The other timer closes the modal message box that Save raises.
+                int clicks = 0;
+                clicker.Tick += (sender, e) => TestWorkbook.Find<Button>(form, clicks++ == 0 ? "btnSave" : "btnCancel").PerformClick();
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(f => f.Owner == form).ToList())
+                        message.Close();
+                };
+                clicker.Start();
+                closer.Start();
+
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
             }
         }
 

@@ -104,6 +104,26 @@ namespace ExcelDataDigger.Tests
         }
 
         [Fact]
+        public void EmptyCellsGiveEmptyValues()
+        {
+            var ws = TestWorkbook.Open(TestWorkbook.Write("Sales", sheet =>
+            {
+                sheet.Cells["B2"].Value = "Q1";
+                sheet.Cells["B3"].Value = 1;
+            }));
+            var settings = new DataSettings();
+            var fact = new Fact { Title = "Sales", StartRow = 3, StartColumn = 2, EndRow = 3, EndColumn = 3 };
+            fact.Values.Add(new Value { Title = "value" });
+            settings.SetFact(fact);
+            settings.AddDimension(new Dimension { Title = "Quarter", StartRow = 2, StartColumn = 2, EndRow = 2, EndColumn = 3 });
+            settings.AddDimension(new Dimension { Title = "Country", StartRow = 1, StartColumn = 1, EndRow = 1, EndColumn = 1, DimensionType = DimensionType.ConstantByCell });
+
+            string preview = new CSVOutput(ws, settings, new CSVSettings { Separator = "," }).Preview();
+
+            Assert.Equal(new[] { "Sales_value,Quarter,Country", "1,Q1,", ",," }, preview.TrimEnd().Split('\n').Select(l => l.TrimEnd('\r')));
+        }
+
+        [Fact]
         public void ExportToFileWritesMoreThanThePreview()
         {
             var ws = TestWorkbook.Open(TestWorkbook.Write("Big", sheet =>

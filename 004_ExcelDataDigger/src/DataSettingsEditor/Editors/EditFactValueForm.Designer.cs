@@ -61,7 +61,6 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors {
 			// 
 			// btnSave
 			// 
-			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnSave.Location = new System.Drawing.Point(262, 69);
 			this.btnSave.Name = "btnSave";
 			this.btnSave.Size = new System.Drawing.Size(75, 23);
