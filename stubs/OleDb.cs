@@ -28,6 +28,9 @@ namespace System.Data.OleDb
 
 		public void Open()
 		{
+			// As in OLE DB, an empty connection string is refused before any provider is asked.
+			if (string.IsNullOrEmpty(ConnectionString))
+				throw new InvalidOperationException("The ConnectionString property has not been initialized.");
 			try
 			{
 				var builder = new DbConnectionStringBuilder { ConnectionString = ConnectionString };

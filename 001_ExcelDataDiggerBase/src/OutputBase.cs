@@ -1,5 +1,6 @@
 using ExcelDataDigger.Schemas;
 using ExcelDataDigger.XLSDataReader;
+using System;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
@@ -68,7 +69,7 @@ namespace ExcelDataDigger.Base
                 DoExportToFile(streamWriter, new XLSDataIterator(WS, DataSettings));
                 cleanExit = true;
             }
-            catch (IOException)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 // The finally block still runs and closes the writer before this value is
                 // returned.

@@ -66,7 +66,8 @@ namespace ExcelDataDigger.Base
             // If the dialog is cancelled, nothing is exported.
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                output.ExportToFile(saveFileDialog.FileName);
+                if (!output.ExportToFile(saveFileDialog.FileName))
+                    MessageBox.Show(this, string.Format("The output could not be saved to {0}.", saveFileDialog.FileName));
             }
         }
     }

@@ -41,10 +41,12 @@ namespace ExcelDataDigger.CSV
             { line.Append(CSVSettings.Separator); }
             lineStarted = true;
 
-            // A value is quoted when all values must be quoted or when it contains the quote sign
-            // itself. Other values are written as they are.
-            if (CSVSettings.NeedQuoteAll || value.IndexOf(CSVSettings.QuoteSign) >= 0)
-            { line.Append(CSVSettings.QuoteSign).Append(value).Append(CSVSettings.QuoteSign); }
+            // A value is quoted when all values must be quoted or when it contains the quote sign,
+            // the separator or a line break; a quote sign inside it is doubled. Other values are
+            // written as they are.
+            string quote = CSVSettings.QuoteSign;
+            if (CSVSettings.NeedQuoteAll || value.IndexOf(quote) >= 0 || value.IndexOf(CSVSettings.Separator) >= 0 || value.IndexOfAny(new[] { '\r', '\n' }) >= 0)
+            { line.Append(quote).Append(quote.Length > 0 ? value.Replace(quote, quote + quote) : value).Append(quote); }
             else
             { line.Append(value); }
         }

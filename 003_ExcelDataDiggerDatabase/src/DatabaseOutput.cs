@@ -74,7 +74,7 @@ namespace ExcelDataDigger.Database
 			try
 			{
 				con.Open();
-			} catch(OleDbException e)
+			} catch(Exception e) when (e is OleDbException || e is InvalidOperationException)
 			{
 				error = e.Message;
 				return false;
@@ -337,6 +337,7 @@ namespace ExcelDataDigger.Database
 					}catch(OleDbException oledberr)
 					{
 						error.AppendFormat("Delete execution error: {0}\r\n", oledberr.Message);
+						throw;
 					}
 				}
 				foreach(CellValue cellValue in cvs.Values())
@@ -377,7 +378,7 @@ namespace ExcelDataDigger.Database
 			foreach(CellValue cellValue in valuesReader.Values())
 			{	
 				preview.AppendLine(OneFactStatement(cellValue));
-				if (++cnt > MaxPreviewRows)
+				if (++cnt >= MaxPreviewRows)
 				{
 					break;
 				}

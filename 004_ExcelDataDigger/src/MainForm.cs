@@ -97,8 +97,7 @@ namespace ExcelDataDigger
 		{
 			XLSWorksheet ws = Worksheets[index];
 
-			// DataSettingsEditorControl.Set appends grid columns to those already there, so every
-			// sheet gets new editors.
+			// Every sheet gets new editors.
 			foreach (Control control in splitContainer.Panel1.Controls.Cast<Control>().ToList())
 				control.Dispose();
 			foreach (TabPage page in tabOutputs.TabPages)

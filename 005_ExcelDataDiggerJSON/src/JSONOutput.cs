@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using ExcelDataDigger.Schemas;
 using ExcelDataDigger.Schemas.Output;
 using ExcelDataDigger.XLSDataReader;
@@ -44,16 +45,15 @@ namespace ExcelDataDigger.JSON
         }
 
         /// <summary>
-        /// Names pass through here too, so a title that looks numeric becomes an unquoted key.
+        /// Names pass through here too, with isName set, so a key is always quoted.
         /// </summary>
-        private string QuoteValue(string value)
+        private string QuoteValue(string value, bool isName = false)
         {
             string quote="\"";
             
-            double dummy;
-            // Any text Double.TryParse accepts under the current culture is written bare, so a
-            // value such as "1,5" or "NaN" may come out unquoted.
-            if (Double.TryParse(value, out dummy) || value=="null" || value=="true" || value=="false")
+            // Only text in JSON's own number form is written bare, so a value such as "1,5", "007"
+            // or "NaN" stays a string.
+            if (!isName && (Regex.IsMatch(value, @"^-?(0|[1-9][0-9]*)(\.[0-9]+)?([eE][+-]?[0-9]+)?\z") || value=="null" || value=="true" || value=="false"))
                 quote = "";
 
             // The backslash is escaped first; doing it later would double the backslashes added by
@@ -71,7 +71,7 @@ namespace ExcelDataDigger.JSON
 
         private string OneValue(string name, string value)
         {
-            return QuoteValue(name) + ":" + QuoteValue(value);
+            return QuoteValue(name, true) + ":" + QuoteValue(value);
         }
         
         

@@ -47,9 +47,9 @@ namespace ExcelDataDigger.XLSDataReader
             Close();
             this.FileName = fileName;
             // Opened read-only with shared read so the workbook can be read while another program
-            // has it open.
-            Stream inputStream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-            ExcelPackage = new ExcelPackage(inputStream);
+            // has it open. The package copies the stream, which is closed once it is loaded.
+            using (Stream inputStream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                ExcelPackage = new ExcelPackage(inputStream);
             Workbook = ExcelPackage.Workbook;	
             this.IsOpened = true;
             return true;

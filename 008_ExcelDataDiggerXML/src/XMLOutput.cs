@@ -11,6 +11,7 @@ namespace ExcelDataDigger.XML
 
 	using ExcelDataDigger.XLSDataReader;
 	using System.IO;
+	using System.Xml;
 	#endregion
 
 	/// <summary>
@@ -134,10 +135,12 @@ namespace ExcelDataDigger.XML
 		/// </param>
 		private void AppendOneValue(StringBuilder sb, string title, string value)
 		{
-			// Only spaces are replaced, so the title "Unit Price" becomes the element
-			// <Unit_Price>. Every other character in the title is written into the tag name as it
-			// is.
-			string elementName = title.Replace(" ", "_");
+			// Spaces are replaced, so the title "Unit Price" becomes the element <Unit_Price>.
+			// Any other character that a name may not hold there is encoded, so "2024" becomes
+			// <_x0032_024>; an empty title becomes <_>.
+			string elementName = XmlConvert.EncodeLocalName(title.Replace(" ", "_"));
+			if (elementName.Length == 0)
+				elementName = "_";
 			sb.AppendFormat("<{0}>{1}</{0}>\r\n",
 			                elementName,
 			                System.Net.WebUtility.HtmlEncode(value));
@@ -162,8 +165,8 @@ namespace ExcelDataDigger.XML
 				// break.
 				preview.Append(OneFact(cell));
 				// The row is counted before the limit is checked, so the preview holds
-				// MaxPreviewRows + 1 facts. With a limit of 10, it shows 11.
-				if (++nrRow > MaxPreviewRows)
+				// MaxPreviewRows facts.
+				if (++nrRow >= MaxPreviewRows)
 					break;
 			}
 

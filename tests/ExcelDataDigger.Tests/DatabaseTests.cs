@@ -2,7 +2,9 @@ using System;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using ExcelDataDigger.Database;
+using ExcelDataDigger.Database.UI;
 using ExcelDataDigger.Schemas;
 using ExcelDataDigger.Schemas.Output;
 using Npgsql;
@@ -119,6 +121,63 @@ namespace ExcelDataDigger.Tests
             Assert.DoesNotContain("facts was inserted", noServer);
 
             Assert.Null(DatabaseHelper.TableList("not a connection string"));
+            // What a cancelled connect dialog leaves.
+            Assert.Null(DatabaseHelper.TableList(""));
+        }
+
+        [Fact]
+        public void ReplaceKeepsTheOldRowsWhenTheDeleteFails()
+        {
+            string table = NewTable("amount double precision primary key, \"group\" varchar(20), quarter varchar(20)");
+            string child = NewTable("amount double precision references " + table);
+            try
+            {
+                Sql("insert into " + table + " values(1, 'R0', 'Q0')");
+                Sql("insert into " + child + " values(1)");
+
+                string report = SalesOutput(table, DatabaseSettings.DatabaseExportMode.REPLACE, ConnectionString).Export();
+
+                Assert.Contains("Delete execution error", report);
+                Assert.Equal(1L, Sql("select count(*) from " + table));
+            }
+            finally
+            {
+                Sql("drop table " + child);
+                Sql("drop table " + table);
+            }
+        }
+
+        [Fact]
+        public void DatabaseTabListsTheColumnsOfTheChosenTable()
+        {
+            string first = NewTable("amount double precision, quarter varchar(20)");
+            string second = NewTable("note text");
+            try
+            {
+                var tables = DatabaseHelper.TableList(ConnectionString);
+                Func<int, string[]> columnsOf = i => DatabaseHelper.ColumnList(ConnectionString, tables[i]).Select(c => c.Name).ToArray();
+                using (var form = new Form())
+                {
+                    var editor = new DatabaseSettingsEditorControl(TestWorkbook.Open(TestWorkbook.Sales()), new DataSettings(), new DatabaseSettings());
+                    form.Controls.Add(editor);
+                    form.Show();
+                    var columns = TestWorkbook.Find<ListBox>(editor, "lbColumns");
+
+                    // A loaded schema whose table is the first of the list.
+                    editor.ReInit(new DataSettings(), new DatabaseSettings { ConnectionString = ConnectionString, FlatTableName = tables[0] });
+                    Assert.Equal(columnsOf(0), columns.Items.Cast<ColumnInformation>().Select(c => c.Name));
+
+                    // A failed connect leaves its placeholder text; the chosen table still lists its columns.
+                    TestWorkbook.Find<TextBox>(editor, "tbConnection").Text = "Not connected yet";
+                    TestWorkbook.Find<ComboBox>(editor, "cbTableName").SelectedIndex = 1;
+                    Assert.Equal(columnsOf(1), columns.Items.Cast<ColumnInformation>().Select(c => c.Name));
+                }
+            }
+            finally
+            {
+                Sql("drop table " + first);
+                Sql("drop table " + second);
+            }
         }
 
         [Fact]

@@ -2,7 +2,9 @@ using ExcelDataDigger.Database.UI;
 using ExcelDataDigger.DataSettingsEditor;
 using ExcelDataDigger.DataSettingsEditor.Editors;
 using ExcelDataDigger.Schemas;
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,11 +19,17 @@ namespace ExcelDataDigger.Tests
             using (var form = new EditDimensionForm(new Dimension { Title = "New dimension" }, new SchemaChecker(settings)))
             {
                 TestWorkbook.Find<TextBox>(form, "tbTitle").Text = "Country";
-                TestWorkbook.Find<TextBox>(form, "tbLeftTopCell").Text = "A1";
+                TestWorkbook.Find<TextBox>(form, "tbLeftTopCell").Text = "1A";
                 TestWorkbook.Find<TextBox>(form, "tbRightBottomCell").Text = "A1";
                 TestWorkbook.Find<ComboBox>(form, "cbDimensionType").SelectedItem = DimensionType.UserDefinedConstant;
                 TestWorkbook.Find<TextBox>(form, "tbValue").Text = "Norway";
 
+                // An address that is not valid gives a message and keeps the dialog open.
+                TestWorkbook.Answering(() => TestWorkbook.Click(form, "btnOk"), message => message.Close());
+                Assert.Null(form.Dimension);
+                Assert.True(form.Visible);
+
+                TestWorkbook.Find<TextBox>(form, "tbLeftTopCell").Text = "A1";
                 TestWorkbook.Click(form, "btnOk");
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -53,6 +61,67 @@ namespace ExcelDataDigger.Tests
                 closer.Start();
 
                 Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+            }
+        }
+
+        [Fact]
+        public void EditFactFormRenamesValuesOnlyOnOk()
+        {
+            var fact = new Fact { Title = "Sales", StartRow = 3, StartColumn = 2, EndRow = 5, EndColumn = 4 };
+            fact.Values.Add(new Value { Title = "a" });
+            fact.Values.Add(new Value { Title = "b" });
+            var doubleClick = typeof(EditFactForm).GetMethod("lstValuesNames_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (var form = new EditFactForm(fact, new SchemaChecker(new DataSettings())))
+            {
+                form.Show();
+                var list = TestWorkbook.Find<ListView>(form, "lstValuesNames");
+                // Double-clicks the value "b" and saves it under the new title; the duplicate
+                // message that may follow is closed.
+                Action<string> rename = title =>
+                {
+                    list.Items[1].Selected = true;
+                    TestWorkbook.Answering(() => doubleClick.Invoke(form, new object[] { list, null }), dialog =>
+                    {
+                        if (dialog is EditFactValueForm)
+                        {
+                            TestWorkbook.Find<TextBox>(dialog, "tbValueName").Text = title;
+                            TestWorkbook.Find<Button>(dialog, "btnSave").PerformClick();
+                        }
+                        else
+                            dialog.Close();
+                    });
+                };
+
+                rename("a");
+                Assert.Equal(new[] { "a", "b" }, list.Items.Cast<ListViewItem>().Select(i => ((Value)i.Tag).Title));
+                rename("c");
+                Assert.Equal(new[] { "a", "c" }, list.Items.Cast<ListViewItem>().Select(i => ((Value)i.Tag).Title));
+                Assert.Equal(new[] { "a", "b" }, fact.Values.Select(v => v.Title));
+
+                TestWorkbook.Find<TextBox>(form, "tbLeftTopCell").Text = "1A";
+                TestWorkbook.Answering(() => TestWorkbook.Click(form, "btnOk"), message => message.Close());
+                Assert.Null(form.Fact);
+                Assert.True(form.Visible);
+
+                TestWorkbook.Find<TextBox>(form, "tbLeftTopCell").Text = "B3";
+                TestWorkbook.Click(form, "btnOk");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(new[] { "a", "c" }, form.Fact.Values.Select(v => v.Title));
+            }
+        }
+
+        [Fact]
+        public void DataSettingsEditorShowsEachSheetItIsSetTo()
+        {
+            var settings = new DataSettings();
+            using (var editor = new DataSettingsEditorControl())
+            {
+                editor.Set(TestWorkbook.Open(TestWorkbook.Sales()), settings);
+                editor.Set(TestWorkbook.Open(TestWorkbook.Write("Small", ws => ws.Cells["A1:B2"].Value = 1)), settings);
+
+                var grid = TestWorkbook.Find<DataGridView>(editor, "dataGrid");
+                Assert.Equal(new[] { "A", "B" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             }
         }
 

@@ -1,8 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
 using ExcelDataDigger.Base;
 using ExcelDataDigger.CSV.UI;
 using ExcelDataDigger.Schemas;
+using ExcelDataDigger.XLSDataReader;
 using Xunit;
 
 namespace ExcelDataDigger.Tests
@@ -42,6 +44,22 @@ namespace ExcelDataDigger.Tests
             Assert.Equal(new[] { DimensionType.Default, DimensionType.Default, DimensionType.UserDefinedConstant }, dims.Select(d => d.DimensionType).ToArray());
             Assert.Equal("Norway", dims[2].Value);
             Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { dims[2].StartRow, dims[2].StartColumn, dims[2].EndRow, dims[2].EndColumn });
+        }
+
+        [Fact]
+        public void OpenWorkbookLeavesItsFileFree()
+        {
+            string workbook = TestWorkbook.Sales();
+            string notWorkbook = Path.GetTempFileName();
+            File.WriteAllText(notWorkbook, "not a workbook");
+            using (var file = new XLSFile())
+            {
+                Assert.True(file.Open(workbook));
+                File.Open(workbook, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+
+                Assert.ThrowsAny<Exception>(() => file.Open(notWorkbook));
+                File.Open(notWorkbook, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 using ExcelDataDigger.CSV;
 using ExcelDataDigger.JSON;
@@ -27,6 +28,26 @@ namespace ExcelDataDigger.Tests
             return settings;
         }
 
+        /// <summary>
+        /// A fact A2:A5 of texts that are awkward in every format, under a dimension B1 titled as
+        /// a number and one C1 titled with brackets and an ampersand.
+        /// </summary>
+        static string OddWorkbook(out DataSettings settings)
+        {
+            settings = new DataSettings();
+            var fact = new Fact { Title = "Sales", StartRow = 2, StartColumn = 1, EndRow = 5, EndColumn = 1 };
+            fact.Values.Add(new Value { Title = "value" });
+            settings.SetFact(fact);
+            settings.AddDimension(new Dimension { Title = "2024", StartRow = 1, StartColumn = 2, EndRow = 1, EndColumn = 2, DimensionType = DimensionType.ConstantByCell });
+            settings.AddDimension(new Dimension { Title = "Price (A&B)", StartRow = 1, StartColumn = 3, EndRow = 1, EndColumn = 3, DimensionType = DimensionType.ConstantByCell });
+            return TestWorkbook.Write("Odd", sheet =>
+            {
+                sheet.Cells["B1"].Value = "y"; sheet.Cells["C1"].Value = "p";
+                sheet.Cells["A2"].Value = "1,000"; sheet.Cells["A3"].Value = "007";
+                sheet.Cells["A4"].Value = "say \"hi\""; sheet.Cells["A5"].Value = "x\ny";
+            });
+        }
+
         static readonly string[] SalesRecords =
         {
             "32 R1 Q1", "33 R1 Q2", "34 R1 Q3", "42 R2 Q1", "43 R2 Q2", "44 R2 Q3", "52 R3 Q1", "53 R3 Q2", "54 R3 Q3"
@@ -45,6 +66,13 @@ namespace ExcelDataDigger.Tests
             csv.NeedHeader = false;
             csv.FactIsFirst = false;
             Assert.StartsWith("R1 Q1 32", new CSVOutput(ws, SalesSettings(), csv).Preview());
+
+            // A value holding the separator, the quote sign or a line break is quoted, with the
+            // quote sign doubled.
+            DataSettings odd;
+            var oddSheet = TestWorkbook.Open(OddWorkbook(out odd));
+            Assert.Equal(string.Join(System.Environment.NewLine, "Sales_value,2024,Price (A&B)", "\"1,000\",y,p", "007,y,p", "\"say \"\"hi\"\"\",y,p", "\"x\ny\",y,p", ""),
+                new CSVOutput(oddSheet, odd, new CSVSettings { Separator = "," }).Preview());
         }
 
         [Fact]
@@ -59,6 +87,15 @@ namespace ExcelDataDigger.Tests
 
             var facts = XDocument.Parse(new XMLOutput(ws, SalesSettings(), new XMLSettings()).Preview()).Root.Elements("fact");
             Assert.Equal(SalesRecords, facts.Select(f => string.Join(" ", f.Element("Sales_value").Value, f.Element("Region").Value, f.Element("Quarter").Value)));
+
+            // Only JSON numbers go bare, keys are always strings, and titles become valid names.
+            DataSettings odd;
+            var oddSheet = TestWorkbook.Open(OddWorkbook(out odd));
+            string oddJson = new JSONOutput(oddSheet, odd, new JSONSettings()).Preview();
+            Assert.Contains("{\"Sales_value\":\"1,000\",\"2024\":\"y\",\"Price (A&B)\":\"p\"}", oddJson);
+            Assert.Contains("{\"Sales_value\":\"007\",", oddJson);
+            var oddFact = XDocument.Parse(new XMLOutput(oddSheet, odd, new XMLSettings()).Preview()).Root.Elements("fact").First();
+            Assert.Equal(new[] { "Sales_value", "2024", "Price_(A&B)" }, oddFact.Elements().Select(e => XmlConvert.DecodeName(e.Name.LocalName)));
         }
 
         [Fact]
@@ -139,6 +176,9 @@ namespace ExcelDataDigger.Tests
             Assert.True(new CSVOutput(ws, settings, new CSVSettings()).ExportToFile(path));
 
             Assert.Equal(new[] { "n_value" }.Concat(Enumerable.Range(1, 60).Select(i => i.ToString())), File.ReadAllLines(path));
+
+            // A path that cannot be written gives false rather than an exception.
+            Assert.False(new CSVOutput(ws, settings, new CSVSettings()).ExportToFile(Path.GetTempPath()));
         }
     }
 }

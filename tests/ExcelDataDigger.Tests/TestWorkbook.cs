@@ -60,6 +60,25 @@ namespace ExcelDataDigger.Tests
         }
 
         /// <summary>
+        /// Runs action while a timer hands every form it opens to answer, as a user answers the
+        /// dialogs and messages that come up.
+        /// </summary>
+        public static void Answering(Action action, Action<Form> answer)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(before).ToList())
+                        answer(form);
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        /// <summary>
         /// Shows the form without blocking and clicks the named button as a user would.
         /// </summary>
         public static void Click(Form form, string buttonName)

@@ -66,6 +66,9 @@ namespace ExcelDataDigger.Database.UI
                     tbConnection.Text = databaseSettings.ConnectionString;
 
                     cbTableName.DataSource = DatabaseHelper.TableList(databaseSettings.ConnectionString);
+                    // Binding selects the first table; clearing that lets the saved table below
+                    // count as a change even when it is the first.
+                    cbTableName.SelectedIndex = -1;
                 }
                 Initializing = false;
 
@@ -171,7 +174,7 @@ namespace ExcelDataDigger.Database.UI
 
             // Clearing the source first makes the list box rebind to the new list.
             lbColumns.DataSource = null;
-            List<ColumnInformation> columns = DatabaseHelper.ColumnList(tbConnection.Text, cbTableName.Text);
+            List<ColumnInformation> columns = DatabaseHelper.ColumnList(DatabaseSettings.ConnectionString, cbTableName.Text);
             lbColumns.DataSource = columns;
 
             // This walks backwards so RemoveAt does not shift entries not yet checked. Column
@@ -240,42 +243,47 @@ namespace ExcelDataDigger.Database.UI
 
         private void btnNewTableClick(object sender, EventArgs e)
         {
-            NewTableForm newTableForm = new NewTableForm(WS, DataSettings);
-
-            if (newTableForm.ShowDialog() == DialogResult.OK)
+            using (NewTableForm newTableForm = new NewTableForm(WS, DataSettings))
             {
-                string error;
-
-                OleDbConnection cn = new OleDbConnection();
-                cn.ConnectionString = DatabaseSettings.ConnectionString;
-
-                if (!DatabaseHelper.Connect(cn, out error))
+                if (newTableForm.ShowDialog() == DialogResult.OK)
                 {
-                    MessageBox.Show(error);
-                    return;
+                    string error;
+
+                    OleDbConnection cn = new OleDbConnection();
+                    cn.ConnectionString = DatabaseSettings.ConnectionString;
+
+                    if (!DatabaseHelper.Connect(cn, out error))
+                    {
+                        MessageBox.Show(error);
+                        return;
+                    }
+
+                    OleDbCommand cm = new OleDbCommand();
+                    cm.Connection = cn;
+                    cm.CommandType = CommandType.Text;
+                    cm.CommandText = newTableForm.SQL;
+
+                    try
+                    {
+                        cm.ExecuteNonQuery();
+                    }
+                    catch (OleDbException exc)
+                    {
+                        // When the CREATE fails, the table list is left unchanged.
+                        MessageBox.Show(String.Format("Create table error: {0} for\r\n{1}\r\n", exc.Message, newTableForm.SQL));
+                        return;
+                    }
+                    finally
+                    {
+                        cn.Close();
+                    }
+
+                    // Initializing is not set here, so rebinding runs the table handler again, which
+                    // reloads columns and may prune mappings.
+                    cbTableName.DataSource = null;
+                    cbTableName.DataSource = DatabaseHelper.TableList(DatabaseSettings.ConnectionString);
+
                 }
-
-                OleDbCommand cm = new OleDbCommand();
-                cm.Connection = cn;
-                cm.CommandType = CommandType.Text;
-                cm.CommandText = newTableForm.SQL;
-
-                try
-                {
-                    cm.ExecuteNonQuery();
-                }
-                catch (OleDbException exc)
-                {
-                    // When the CREATE fails, the table list is left unchanged.
-                    MessageBox.Show(String.Format("Create table error: {0} for\r\n{1}\r\n", exc.Message, newTableForm.SQL));
-                    return;
-                }
-
-                // Initializing is not set here, so rebinding runs the table handler again, which
-                // reloads columns and may prune mappings.
-                cbTableName.DataSource = null;
-                cbTableName.DataSource = DatabaseHelper.TableList(DatabaseSettings.ConnectionString);
-
             }
         }
     }

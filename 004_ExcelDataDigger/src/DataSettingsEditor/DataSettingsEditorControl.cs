@@ -37,6 +37,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 		{
 			WS = null;
 			DataSettings = null;
+			InitializeComponent();
 		}
 
 		public DataSettingsEditorControl(XLSWorksheet ws, DataSettings dataSettings)
@@ -108,6 +109,9 @@ namespace ExcelDataDigger.DataSettingsEditor
 
 		private void InitDataGrid(DataGridView dataGrid, XLSWorksheet ws)
 		{
+			// A sheet shown before is cleared first, so Set can show another sheet.
+			dataGrid.Rows.Clear();
+			dataGrid.Columns.Clear();
 			this._InitColumns(dataGrid, ws);
 			this._InitValues(dataGrid, ws);
 			dataGrid.Refresh();
@@ -280,19 +284,21 @@ namespace ExcelDataDigger.DataSettingsEditor
 
 		protected void OnEditFact(Fact fact, ISchemaChecker schemaChecker)
 		{
-			EditFactForm editFactForm = new EditFactForm(fact, schemaChecker);
-			if (editFactForm.ShowDialog(this) == DialogResult.OK)
+			using (EditFactForm editFactForm = new EditFactForm(fact, schemaChecker))
 			{
-				// Checked before SetFact, which would make it true in any case. The list keeps the
-				// fact as its first row, so an existing fact's row 0 is replaced, while a first
-				// fact is inserted ahead of the dimensions.
-				if (DataSettings.HasFact())
+				if (editFactForm.ShowDialog(this) == DialogResult.OK)
 				{
-					lstDataAreas.Items.RemoveAt(0);
+					// Checked before SetFact, which would make it true in any case. The list keeps the
+					// fact as its first row, so an existing fact's row 0 is replaced, while a first
+					// fact is inserted ahead of the dimensions.
+					if (DataSettings.HasFact())
+					{
+						lstDataAreas.Items.RemoveAt(0);
+					}
+					AddItemToList(editFactForm.Fact, true, 0);
+					DataSettings.SetFact(editFactForm.Fact);
+					OnDataChanged();
 				}
-				AddItemToList(editFactForm.Fact, true, 0);
-				DataSettings.SetFact(editFactForm.Fact);
-				OnDataChanged();
 			}
 		}
 
@@ -328,25 +334,27 @@ namespace ExcelDataDigger.DataSettingsEditor
 
 		private DialogResult OnEditDimension(Dimension item, bool isNew, ISchemaChecker schemaChecker)
 		{
-			EditDimensionForm editDimensionForm = new EditDimensionForm(item, schemaChecker);
-			DialogResult dialogResult = editDimensionForm.ShowDialog(this);
-			if (dialogResult == DialogResult.OK)
+			using (EditDimensionForm editDimensionForm = new EditDimensionForm(item, schemaChecker))
 			{
-				if (isNew)
+				DialogResult dialogResult = editDimensionForm.ShowDialog(this);
+				if (dialogResult == DialogResult.OK)
 				{
-					DataSettings.AddDimension(editDimensionForm.Dimension);
+					if (isNew)
+					{
+						DataSettings.AddDimension(editDimensionForm.Dimension);
+					}
+					else
+					{
+						// Read before InsertOrUpdateItem removes the row; the list row at the same
+						// index is then replaced, so the list and the settings stay aligned.
+						int dataAreaIndex = SelectedDataAreaIndex;
+						DataSettings.UpdateArea(dataAreaIndex, editDimensionForm.Dimension);
+					}
+					this.InsertOrUpdateItem(editDimensionForm.Dimension, isNew);
+					OnDataChanged();
 				}
-				else
-				{
-					// Read before InsertOrUpdateItem removes the row; the list row at the same
-					// index is then replaced, so the list and the settings stay aligned.
-					int dataAreaIndex = SelectedDataAreaIndex;
-					DataSettings.UpdateArea(dataAreaIndex, editDimensionForm.Dimension);
-				}
-				this.InsertOrUpdateItem(editDimensionForm.Dimension, isNew);
-				OnDataChanged();
+				return dialogResult;
 			}
-			return dialogResult;
 		}
 
 		private void dataGrid_MouseClick(object sender, MouseEventArgs e)

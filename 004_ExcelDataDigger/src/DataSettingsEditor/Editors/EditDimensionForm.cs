@@ -99,10 +99,20 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 				}
 			}
 
+			// An address that is not valid keeps the dialog open.
+			ExcelAddress addr;
+			try
+			{
+				addr = new ExcelAddress(tbLeftTopCell.Text + @":" + tbRightBottomCell.Text);
+			}
+			catch (Exception exc)
+			{
+				MessageBox.Show(this, exc.Message);
+				return;
+			}
+
 			DialogResult = DialogResult.OK;
 			Dimension = new Dimension();
-
-			var addr = new ExcelAddress(tbLeftTopCell.Text + @":" + tbRightBottomCell.Text);
 
 			Dimension.Title = tbTitle.Text;
 			Dimension.StartColumn = addr.Start.Column;

@@ -164,13 +164,22 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 				}
 			}
 
+			// Joins both cells into one range, e.g. "B2" and "D5" give start row 2, column 2 and
+			// end row 5, column 4. An address that is not valid keeps the dialog open.
+			ExcelAddress addr;
+			try
+			{
+				addr = new ExcelAddress(tbLeftTopCell.Text + @":" + tbRightBottomCell.Text);
+			}
+			catch (Exception exc)
+			{
+				MessageBox.Show(this, exc.Message);
+				return;
+			}
+
 			DialogResult = DialogResult.OK;
             Fact = new Fact();
             
-
-			// Joins both cells into one range, e.g. "B2" and "D5" give start row 2, column 2 and
-			// end row 5, column 4.
-			var addr = new ExcelAddress(tbLeftTopCell.Text + @":" + tbRightBottomCell.Text);
 
 			Fact.Title = tbTitle.Text;
 			Fact.StartColumn = addr.Start.Column;
@@ -255,25 +264,28 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 
 		private DialogResult OnEditItem(Value item, bool isNew)
 		{
-			var editFactValueForm = new EditFactValueForm(item, SchemaChecker);
-			var res = editFactValueForm.ShowDialog(this);
-
-			if (res == DialogResult.OK)
+			// The value form edits a copy, so item and the fact it belongs to stay as they are
+			// until the fact dialog's OK builds a new fact.
+			using (var editFactValueForm = new EditFactValueForm(new Value() { Title = item.Title }, SchemaChecker))
 			{
-				// check new value name for already exist
-				foreach (ListViewItem lvi in lstValuesNames.Items)
+				var res = editFactValueForm.ShowDialog(this);
+
+				if (res == DialogResult.OK)
 				{
-					// Skips the row holding this same object. By now the value form has already
-					// written the new title into item.
-					if (lvi.Tag != item && item.Title == lvi.Text)
+					// check new value name for already exist
+					foreach (ListViewItem lvi in lstValuesNames.Items)
 					{
-						MessageBox.Show(string.Format("Fact's value '{0}' is already exists.", item.Title), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-						return DialogResult.Cancel;
-					}                
+						// Skips the row holding item itself, whose old title may be kept.
+						if (lvi.Tag != item && editFactValueForm.Value.Title == lvi.Text)
+						{
+							MessageBox.Show(string.Format("Fact's value '{0}' is already exists.", editFactValueForm.Value.Title), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return DialogResult.Cancel;
+						}                
+					}
+					InsertOrUpdateItem(editFactValueForm.Value, isNew);
 				}
-				InsertOrUpdateItem(item, isNew);
+				return res;
 			}
-			return res;
 		}
 
 		private void lstValuesNames_MouseDoubleClick(object sender, MouseEventArgs e)
