@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ExcelDataDigger.DataSettingsEditor.Editors;
@@ -112,12 +111,12 @@ namespace ExcelDataDigger.DataSettingsEditor
 			// A sheet shown before is cleared first, so Set can show another sheet.
 			dataGrid.Rows.Clear();
 			dataGrid.Columns.Clear();
-			this._InitColumns(dataGrid, ws);
-			this._InitValues(dataGrid, ws);
+			this.InitColumns(dataGrid, ws);
+			this.InitValues(dataGrid, ws);
 			dataGrid.Refresh();
 		}
 
-		private void _InitColumns(DataGridView dataGrid, XLSWorksheet ws)
+		private void InitColumns(DataGridView dataGrid, XLSWorksheet ws)
 		{
 			if (ws.IsEmpty())
 			{
@@ -133,28 +132,27 @@ namespace ExcelDataDigger.DataSettingsEditor
 					dataGridViewTextBoxColumn.Visible = true;
 					dataGridViewTextBoxColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 					dataGridViewTextBoxColumn.HeaderCell.Style.Padding = new Padding(5);
-					Font font;
-					font = dataGridViewTextBoxColumn.HeaderCell.Style.Font;
+					Font font = dataGridViewTextBoxColumn.HeaderCell.Style.Font;
 					if (font == null)
 					{
 						font = Control.DefaultFont;
 					}
 					if (i >= ws.GetStartColumn())
 					{
-						double num = ws.GetColumnWidth(i);
+						double width = ws.GetColumnWidth(i);
 						SizeF sizeF = graphics.MeasureString("A", font);
 						// Sheet width units times the measured width of "A", halved. Example:
 						// width 10 with "A" at 8 px gives 80, so the column is 40 px. The product
 						// is truncated before the integer division. Columns left of GetStartColumn
 						// keep the grid's default width.
-						dataGridViewTextBoxColumn.Width = (int)(num * (double)sizeF.Width) / 2;
+						dataGridViewTextBoxColumn.Width = (int)(width * sizeF.Width) / 2;
 					}
 					dataGrid.Columns.Add(dataGridViewTextBoxColumn);
 				}
 			}
 		}
 
-		private void _InitValues(DataGridView dataGrid, XLSWorksheet ws)
+		private void InitValues(DataGridView dataGrid, XLSWorksheet ws)
 		{
 			if (ws.IsEmpty())
 			{
@@ -173,7 +171,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 					// Grid row and column indices are sheet indices minus one; the menu handlers
 					// add 1 back on the strength of this.
 					dataGridViewRow.Cells[j - 1].Value = ((value == null) ? "" : value.ToString());
-					DataGridViewCellStyle dataGridViewCellStyle = this._InitCellStyle(i, j, ws);
+					DataGridViewCellStyle dataGridViewCellStyle = this.InitCellStyle(i, j, ws);
 					if (dataGridViewCellStyle != null)
 					{
 						dataGridViewRow.Cells[j - 1].Style = dataGridViewCellStyle;
@@ -182,7 +180,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 			}
 		}
 
-		private DataGridViewCellStyle _InitCellStyle(int nRow, int nColumn, XLSWorksheet ws)
+		private DataGridViewCellStyle InitCellStyle(int nRow, int nColumn, XLSWorksheet ws)
         {
             // With no props, no style is returned and the cell keeps the grid's default look.
             CellProps cellProps = ws.PropsAt(nRow, nColumn);
@@ -231,8 +229,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 			{
 				if (lstDataAreas.SelectedItems.Count > 0)
 				{
-					ListViewItem listViewItem = lstDataAreas.SelectedItems[0];
-					return listViewItem.Index;
+					return lstDataAreas.SelectedItems[0].Index;
 				}
 				return -1;
 			}
@@ -252,8 +249,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 				}
 				ListViewItem listViewItem = lstDataAreas.SelectedItems[0];
 				// Each row's Tag holds the DataArea it shows.
-				DataArea dataArea = (DataArea)listViewItem.Tag;
-				return dataArea;
+				return (DataArea)listViewItem.Tag;
 			}
 		}
 
@@ -266,15 +262,14 @@ namespace ExcelDataDigger.DataSettingsEditor
 			}
 			// Valid only while a row is selected. The old row is removed and the edited item is
 			// reinserted at the same position and selected.
-			int num = SelectedDataAreaIndex;
-			lstDataAreas.Items.RemoveAt(num);
-			AddItemToList(item, true, num);
+			int index = SelectedDataAreaIndex;
+			lstDataAreas.Items.RemoveAt(index);
+			AddItemToList(item, true, index);
 		}
 
 		private void btnFact_Click(object sender, EventArgs e)
 		{
-			Fact fact = null;
-			fact = DataSettings.GetFact();
+			Fact fact = DataSettings.GetFact();
 			if (fact == null)
 			{
 				fact = new Fact();
@@ -347,8 +342,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 					{
 						// Read before InsertOrUpdateItem removes the row; the list row at the same
 						// index is then replaced, so the list and the settings stay aligned.
-						int dataAreaIndex = SelectedDataAreaIndex;
-						DataSettings.UpdateArea(dataAreaIndex, editDimensionForm.Dimension);
+						DataSettings.UpdateArea(SelectedDataAreaIndex, editDimensionForm.Dimension);
 					}
 					this.InsertOrUpdateItem(editDimensionForm.Dimension, isNew);
 					OnDataChanged();
@@ -364,106 +358,105 @@ namespace ExcelDataDigger.DataSettingsEditor
 			{
 				return;
 			}
-			DataGridSelectionInfo dataGridSelectionInfo = _getDataGridSelectionInfo(dataGridView);
+			DataGridSelectionInfo dataGridSelectionInfo = GetDataGridSelectionInfo(dataGridView);
 			ContextMenu contextMenu = new ContextMenu();
 			if (dataGridSelectionInfo.Count == 1)
 			{
 				string text = string.Format(" Add CELL {0}  as constant Dimension", dataGridSelectionInfo.Address);
-				MenuItem menuItem = new MenuItem(text);
-				menuItem.Tag = dataGridSelectionInfo;
-				menuItem.Click += mnuClick_AddSingleCellAsDimension;
-				contextMenu.MenuItems.Add(menuItem);
+				MenuItem addCellItem = new MenuItem(text);
+				addCellItem.Tag = dataGridSelectionInfo;
+				addCellItem.Click += mnuClick_AddSingleCellAsDimension;
+				contextMenu.MenuItems.Add(addCellItem);
 				text = string.Format(" Show CELL {0} information", dataGridSelectionInfo.Address);
-				MenuItem menuItem2 = new MenuItem(text);
-				menuItem2.Tag = dataGridSelectionInfo;
-				menuItem2.Click += mnuClick_ShowCellInfo;
-				contextMenu.MenuItems.Add(menuItem2);
+				MenuItem showCellItem = new MenuItem(text);
+				showCellItem.Tag = dataGridSelectionInfo;
+				showCellItem.Click += mnuClick_ShowCellInfo;
+				contextMenu.MenuItems.Add(showCellItem);
 			}
 			else
 			{
 				string text = string.Format(" Add range {0}  as Fact", dataGridSelectionInfo.Address);
-				MenuItem menuItem3 = new MenuItem(text);
-				menuItem3.Tag = dataGridSelectionInfo;
-				menuItem3.Click += mnuClick_AddCellsAdFact;
-				contextMenu.MenuItems.Add(menuItem3);
+				MenuItem addFactItem = new MenuItem(text);
+				addFactItem.Tag = dataGridSelectionInfo;
+				addFactItem.Click += mnuClick_AddCellsAsFact;
+				contextMenu.MenuItems.Add(addFactItem);
 				text = string.Format(" Add range {0}  as Dimension", dataGridSelectionInfo.Address);
-				MenuItem menuItem4 = new MenuItem(text);
-				menuItem4.Tag = dataGridSelectionInfo;
-				menuItem4.Click += mnuClick_AddCellsAdDimension;
-				contextMenu.MenuItems.Add(menuItem4);
+				MenuItem addDimensionItem = new MenuItem(text);
+				addDimensionItem.Tag = dataGridSelectionInfo;
+				addDimensionItem.Click += mnuClick_AddCellsAsDimension;
+				contextMenu.MenuItems.Add(addDimensionItem);
 			}
 			contextMenu.Show(dataGridView, new Point(e.X, e.Y));
 		}
 
-		private DataGridSelectionInfo _getDataGridSelectionInfo(DataGridView dataGrid)
+		private DataGridSelectionInfo GetDataGridSelectionInfo(DataGridView dataGrid)
 		{
 			DataGridSelectionInfo dataGridSelectionInfo = new DataGridSelectionInfo();
 			DataGridViewSelectedCellCollection selectedCells = dataGrid.SelectedCells;
-			int num = -1;
-			int rowIndex = -1;
-			int num2 = -1;
-			int columnIndex = -1;
+			int startRow = -1;
+			int endRow = -1;
+			int startColumn = -1;
+			int endColumn = -1;
 			// Builds the bounding rectangle of all selected cells. -1 marks a bound not yet set,
 			// since grid indices are never negative. A Ctrl-selection with gaps still yields the
 			// whole rectangle, while Count stays the number of cells actually selected. With
 			// nothing selected, every bound stays -1 and Count is 0.
-			foreach (DataGridViewCell item in selectedCells.Cast<DataGridViewCell>())
+			foreach (DataGridViewCell item in selectedCells)
 			{
-				if (num < 0)
+				if (startRow < 0)
 				{
-					num = item.RowIndex;
+					startRow = item.RowIndex;
 				}
 				else
 				{
-					num = Math.Min(num, item.RowIndex);
+					startRow = Math.Min(startRow, item.RowIndex);
 				}
-				if (rowIndex < 0)
+				if (endRow < 0)
 				{
-					rowIndex = item.RowIndex;
-				}
-				else
-				{
-					rowIndex = Math.Max(rowIndex, item.RowIndex);
-				}
-				if (num2 < 0)
-				{
-					num2 = item.ColumnIndex;
+					endRow = item.RowIndex;
 				}
 				else
 				{
-					num2 = Math.Min(num2, item.ColumnIndex);
+					endRow = Math.Max(endRow, item.RowIndex);
 				}
-				if (columnIndex < 0)
+				if (startColumn < 0)
 				{
-					columnIndex = item.ColumnIndex;
+					startColumn = item.ColumnIndex;
 				}
 				else
 				{
-					columnIndex = Math.Max(columnIndex, item.ColumnIndex);
+					startColumn = Math.Min(startColumn, item.ColumnIndex);
+				}
+				if (endColumn < 0)
+				{
+					endColumn = item.ColumnIndex;
+				}
+				else
+				{
+					endColumn = Math.Max(endColumn, item.ColumnIndex);
 				}
 			}
-			dataGridSelectionInfo.StartColumn = num2;
-			dataGridSelectionInfo.StartRow = num;
-			dataGridSelectionInfo.EndColumn = columnIndex;
-			dataGridSelectionInfo.EndRow = rowIndex;
+			dataGridSelectionInfo.StartColumn = startColumn;
+			dataGridSelectionInfo.StartRow = startRow;
+			dataGridSelectionInfo.EndColumn = endColumn;
+			dataGridSelectionInfo.EndRow = endRow;
 			// Grid indices are zero-based and sheet addresses one-based. Example: selected cells
 			// at grid (1,0) and (3,2) give "A2:C4".
-			dataGridSelectionInfo.Address = ExcelCellBase.GetAddress(num + 1, num2 + 1, rowIndex + 1, columnIndex + 1);
+			dataGridSelectionInfo.Address = ExcelCellBase.GetAddress(startRow + 1, startColumn + 1, endRow + 1, endColumn + 1);
 			dataGridSelectionInfo.Count = selectedCells.Count;
 			return dataGridSelectionInfo;
 		}
 
 		private void dataGrid_SelectionChanged(object sender, EventArgs e)
 		{
-			DataGridView dataGridView = (DataGridView)sender;
-			_getDataGridSelectionInfo(dataGridView);
+			GetDataGridSelectionInfo((DataGridView)sender);
 		}
 
 		private void dataGrid_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
 		{
 		}
 
-		private void mnuClick_AddCellsAdDimension(object sender, EventArgs e)
+		private void mnuClick_AddCellsAsDimension(object sender, EventArgs e)
 		{
 			MenuItem menuItem = (MenuItem)sender;
 			if (menuItem == null)
@@ -482,7 +475,7 @@ namespace ExcelDataDigger.DataSettingsEditor
 			OnEditDimension(dimension, true, new SchemaChecker(DataSettings));
 		}
 
-		private void mnuClick_AddCellsAdFact(object sender, EventArgs e)
+		private void mnuClick_AddCellsAsFact(object sender, EventArgs e)
 		{
 			MenuItem menuItem = (MenuItem)sender;
 			if (menuItem == null)
