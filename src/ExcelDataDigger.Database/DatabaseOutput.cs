@@ -46,10 +46,10 @@ namespace ExcelDataDigger.Database
 		static string AskForConnectString()
 		{
 			ADODB.Connection Conn = new ADODB.Connection();
-			object connection = Conn as object;
+			object connection = Conn;
 			
-			MSDASC.DataLinks dll = new MSDASC.DataLinks();
-			dll.PromptEdit(ref connection);
+			MSDASC.DataLinks dataLinks = new MSDASC.DataLinks();
+			dataLinks.PromptEdit(ref connection);
 			return Conn.ConnectionString;
 		}
 		
@@ -247,16 +247,16 @@ namespace ExcelDataDigger.Database
 		
 		private string QuoteValue(string value, bool IsTypeWithQuote)
 		{
-			string n = value.Replace("'", "''");
+			string escaped = value.Replace("'", "''");
 			if (IsTypeWithQuote)
 			{
-				return "'" + n + "'";
+				return "'" + escaped + "'";
 			} else
 			{
 				double number;
 				if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 				{
-					return "'" + n + "'";
+					return "'" + escaped + "'";
 				}
 				return value;
 			}
@@ -270,8 +270,8 @@ namespace ExcelDataDigger.Database
 			foreach(MappingItem mp in DatabaseSettings.MappingItems)
 			{
 				// The tab lists a single-value fact by its title, while its value carries GetValueTitle.
-				string qq = cellValue[mp.Range] ?? (cellValue.Fact.Count == 1 && mp.Range == DataSettings.GetFact().Title ? cellValue.Fact[0].Value : null);
-				if (qq != null)
+				string value = cellValue[mp.Range] ?? (cellValue.Fact.Count == 1 && mp.Range == DataSettings.GetFact().Title ? cellValue.Fact[0].Value : null);
+				if (value != null)
 				{
 					if (Columns.Length > 0)
 					{
@@ -279,7 +279,7 @@ namespace ExcelDataDigger.Database
 						Values.Append(",");
 					}
 					Columns.Append(DatabaseHelper.NameWithQuote(mp.Column));
-					Values.Append(QuoteValue(qq, DatabaseHelper.IsTypeWithQuoting(mp.DataType)));
+					Values.Append(QuoteValue(value, DatabaseHelper.IsTypeWithQuoting(mp.DataType)));
 				}
 			}
 			
@@ -306,7 +306,7 @@ namespace ExcelDataDigger.Database
 		
 		public string Export()
 		{
-			XLSDataIterator cvs = new XLSDataIterator(WS, DataSettings);
+			XLSDataIterator valuesReader = new XLSDataIterator(WS, DataSettings);
 			StringBuilder error = new StringBuilder();
 			int executed = 0;
 			int rejected = 0;
@@ -340,7 +340,7 @@ namespace ExcelDataDigger.Database
 						throw;
 					}
 				}
-				foreach(CellValue cellValue in cvs.Values())
+				foreach(CellValue cellValue in valuesReader.Values())
 				{
 					cmd.CommandText = OneFactStatement(cellValue);
 					try{

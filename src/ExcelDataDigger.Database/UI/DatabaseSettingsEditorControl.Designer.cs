@@ -44,7 +44,7 @@ namespace ExcelDataDigger.Database.UI
             this.lblTableAndColumns = new System.Windows.Forms.Label();
             this.cbExportMode = new System.Windows.Forms.ComboBox();
             this.lblExportMode = new System.Windows.Forms.Label();
-            this.btnNetTable = new System.Windows.Forms.Button();
+            this.btnNewTable = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // cbPreview
@@ -238,16 +238,16 @@ namespace ExcelDataDigger.Database.UI
             this.lblExportMode.TabIndex = 31;
             this.lblExportMode.Text = "Export Mode";
             // 
-            // btnNetTable
+            // btnNewTable
             // 
-            this.btnNetTable.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnNetTable.Location = new System.Drawing.Point(773, 27);
-            this.btnNetTable.Name = "btnNetTable";
-            this.btnNetTable.Size = new System.Drawing.Size(75, 23);
-            this.btnNetTable.TabIndex = 19;
-            this.btnNetTable.Text = "New Table";
-            this.btnNetTable.UseVisualStyleBackColor = true;
-            this.btnNetTable.Click += new System.EventHandler(this.btnNewTableClick);
+            this.btnNewTable.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnNewTable.Location = new System.Drawing.Point(773, 27);
+            this.btnNewTable.Name = "btnNewTable";
+            this.btnNewTable.Size = new System.Drawing.Size(75, 23);
+            this.btnNewTable.TabIndex = 19;
+            this.btnNewTable.Text = "New Table";
+            this.btnNewTable.UseVisualStyleBackColor = true;
+            this.btnNewTable.Click += new System.EventHandler(this.btnNewTableClick);
             // 
             // DatabaseSettingsEditorControl
             // 
@@ -265,7 +265,7 @@ namespace ExcelDataDigger.Database.UI
             this.Controls.Add(this.cbTableName);
             this.Controls.Add(this.lbFactAndDimensions);
             this.Controls.Add(this.tbConnection);
-            this.Controls.Add(this.btnNetTable);
+            this.Controls.Add(this.btnNewTable);
             this.Controls.Add(this.btnConnect);
             this.Controls.Add(this.lbConnectionProperties);
             this.Controls.Add(this.cbPreview);
@@ -299,6 +299,6 @@ namespace ExcelDataDigger.Database.UI
         private System.Windows.Forms.ComboBox cbExportMode;
         private System.Windows.Forms.Label lblExportMode;
         private ExcelDataDigger.Base.PreviewControlBase tbPreview;
-        private System.Windows.Forms.Button btnNetTable;
+        private System.Windows.Forms.Button btnNewTable;
     }
 }

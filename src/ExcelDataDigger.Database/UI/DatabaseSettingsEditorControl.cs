@@ -91,9 +91,9 @@ namespace ExcelDataDigger.Database.UI
                     }
                     else
                     {
-                        foreach (Value num in DataSettings.GetFact().Values)
+                        foreach (Value value in DataSettings.GetFact().Values)
                         {
-                            items.Add(DataSettings.GetFact().GetValueTitle(num.Title));
+                            items.Add(DataSettings.GetFact().GetValueTitle(value.Title));
                         }
                     }
 
