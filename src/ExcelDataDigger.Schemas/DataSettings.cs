@@ -37,7 +37,7 @@ namespace ExcelDataDigger.Schemas
         {
             // We store fact always as first item in the list.
             // Maybe it is not an intuitive design, but it is not a problem.
-            return this.Areas.Count() >= 1 && this.Areas[0].DataAreaType == DataAreaType.Fact;
+            return this.Areas.Count >= 1 && this.Areas[0].DataAreaType == DataAreaType.Fact;
         }
 
         public Fact GetFact()

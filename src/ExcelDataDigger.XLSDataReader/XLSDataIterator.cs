@@ -84,7 +84,7 @@ namespace ExcelDataDigger.XLSDataReader
                         else if (dim.DimensionType == DimensionType.UserDefinedConstant)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = dim.Value });
                         else if (dim.DimensionType == DimensionType.ConstantByCell)
-                            cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = Convert.ToString(WS.GetValue(((DataArea)dim).StartRow, ((DataArea)dim).StartColumn)) });
+                            cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = Convert.ToString(WS.GetValue(dim.StartRow, dim.StartColumn)) });
                         else if (dim.DimensionType == DimensionType.ConstantByWorksheetName)
                             cell.Dimensions.Add(new AreaValue { Title = da.Title, ValueTitle = da.Title, Value = WS.GetName()});
                     }

@@ -26,8 +26,7 @@ namespace ExcelDataDigger.XLSDataReader
 
         public XLSWorksheet GetWorksheet(int index)
         {
-            var ws = new XLSWorksheet(Workbook, index);
-            return ws;
+            return new XLSWorksheet(Workbook, index);
         }
 
         public XLSFile()

@@ -141,7 +141,6 @@ namespace ExcelDataDigger.XLSDataReader
         {
             CellProps cellProps = new CellProps();
             ExcelRange cell = _Worksheet.Cells[row, col];
-            string s = cell.Formula;
             if (cell.Style != null)
             {
                 ExcelStyle style = cell.Style;

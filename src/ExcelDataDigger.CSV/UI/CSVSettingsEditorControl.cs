@@ -91,7 +91,7 @@ namespace ExcelDataDigger.CSV.UI
 			}
 		}
 		
-		public void ReInit(ExcelDataDigger.Schemas.DataSettings dataSettings, CSVSettings csvSettings)
+		public void ReInit(DataSettings dataSettings, CSVSettings csvSettings)
 		{
 			DataSettings = dataSettings;
 			CSVSettings = csvSettings;

@@ -16,38 +16,35 @@ namespace ExcelDataDigger.Schemas.Serialize
             // We have only one version at the moment.
             if (root.Attribute("version").Value == "1.0")
             {
-                XElement elem;
-                elem = root;
-
                 // Each section is parsed on its own, so a broken section keeps its defaults while
                 // the other sections still load.
                 try
                 {
-                    schema.DataSettings = DataSettingsFromXml1(elem.Element("data"));
+                    schema.DataSettings = DataSettingsFromXml1(root.Element("data"));
                 }
                 catch (Exception) { }
 
                 try
                 {
-                    schema.CSVSettings = CSVSettingsFromXml1(elem.Element("csv"));
+                    schema.CSVSettings = CSVSettingsFromXml1(root.Element("csv"));
                 }
                 catch (Exception) { }
 
                 try
                 {
-                    schema.JSONSettings = JSONSettingsFromXml1(elem.Element("json"));
+                    schema.JSONSettings = JSONSettingsFromXml1(root.Element("json"));
                 }
                 catch (Exception) { }
 
                 try
                 {
-                    schema.XMLSettings = XMLSettingsFromXml1(elem.Element("xml"));
+                    schema.XMLSettings = XMLSettingsFromXml1(root.Element("xml"));
                 }
                 catch (Exception) { }
 
                 try
                 {
-                    schema.DatabaseSettings = DatabaseSettingsFromXml1(elem.Element("database"));
+                    schema.DatabaseSettings = DatabaseSettingsFromXml1(root.Element("database"));
                 }
                 catch (Exception) { }
             }
@@ -69,11 +66,11 @@ namespace ExcelDataDigger.Schemas.Serialize
                 // Test area type before creation instance
                 if (areaElement.Element("Type").Value == "Dimension")
                 {
-                    area = new ExcelDataDigger.Schemas.Dimension();
+                    area = new Dimension();
                 }
                 else
                 {
-                    area = new ExcelDataDigger.Schemas.Fact();
+                    area = new Fact();
                 }
                 // Basic properties
                 area.Title = areaElement.Element("Title").Value;
@@ -125,9 +122,9 @@ namespace ExcelDataDigger.Schemas.Serialize
             {
                 Separator = element.Element("Separator").Value,
                 QuoteSign = element.Element("QuoteSign").Value,
-                NeedQuoteAll = (element.Element("NeedQuoteAll").Value == "true") ? true : false,
-                NeedHeader = (element.Element("NeedHeader").Value == "true") ? true : false,
-                FactIsFirst = (element.Element("FactIsFirst").Value == "true") ? true : false
+                NeedQuoteAll = element.Element("NeedQuoteAll").Value == "true",
+                NeedHeader = element.Element("NeedHeader").Value == "true",
+                FactIsFirst = element.Element("FactIsFirst").Value == "true"
             };
         }
 

@@ -231,7 +231,7 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors {
 			this.Name = "EditFactForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Fact Editor";
-			this.Load += new System.EventHandler(this.FormFactEdit_Load);
+			this.Load += new System.EventHandler(this.EditFactForm_Load);
 			this.gbMain.ResumeLayout(false);
 			this.gbMain.PerformLayout();
 			this.gbValues.ResumeLayout(false);

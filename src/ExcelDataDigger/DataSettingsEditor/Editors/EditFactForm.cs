@@ -26,10 +26,7 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 				if (lstValuesNames.SelectedItems.Count <= 0)
 					return null;
 
-				ListViewItem lvi = lstValuesNames.SelectedItems[0];
-				Value v = (Value)(lvi.Tag);
-
-				return v;
+				return (Value)lstValuesNames.SelectedItems[0].Tag;
 			}
 		}
 
@@ -44,8 +41,7 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 				if (lstValuesNames.SelectedItems.Count <= 0)
 					return -1;
 
-				ListViewItem lvi = lstValuesNames.SelectedItems[0];
-				return lvi.Index;
+				return lstValuesNames.SelectedItems[0].Index;
 			}
 		}
 
@@ -91,7 +87,7 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 			}
         }
 
-		private void FormFactEdit_Load(object sender, EventArgs e)
+		private void EditFactForm_Load(object sender, EventArgs e)
 		{
 			EnableOrDisableButtons();
 		}
@@ -110,7 +106,7 @@ namespace ExcelDataDigger.DataSettingsEditor.Editors
 
 		protected bool CheckComplete()
 		{
-			var result = new System.Text.StringBuilder();
+			var result = new StringBuilder();
 			var res = true;
 
 			if (string.IsNullOrWhiteSpace(tbTitle.Text))
