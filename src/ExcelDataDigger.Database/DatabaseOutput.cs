@@ -202,13 +202,13 @@ namespace ExcelDataDigger.Database
 			}
 			
 			foreach(char ch in value)
-            {
-            	if (ch == ' ')
-            		{
-            			quote = true;
-            			break;
-            		}
-            }
+			{
+				if (ch == ' ')
+				{
+					quote = true;
+					break;
+				}
+			}
 			
 			return quote;
 		}

@@ -181,47 +181,48 @@ namespace ExcelDataDigger.DataSettingsEditor
 		}
 
 		private DataGridViewCellStyle InitCellStyle(int nRow, int nColumn, XLSWorksheet ws)
-        {
-            // With no props, no style is returned and the cell keeps the grid's default look.
-            CellProps cellProps = ws.PropsAt(nRow, nColumn);
-            if (cellProps == null) {
-                return null;
-            }
-				DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
-				if (!string.IsNullOrEmpty(cellProps.sFontName))
+		{
+			// With no props, no style is returned and the cell keeps the grid's default look.
+			CellProps cellProps = ws.PropsAt(nRow, nColumn);
+			if (cellProps == null)
+			{
+				return null;
+			}
+			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
+			if (!string.IsNullOrEmpty(cellProps.sFontName))
+			{
+				FontStyle fontStyle = (cellProps.IsFontBold ? FontStyle.Bold : FontStyle.Regular);
+				if (cellProps.IsFontItalic)
 				{
-					FontStyle fontStyle = (cellProps.IsFontBold ? FontStyle.Bold : FontStyle.Regular);
-					if (cellProps.IsFontItalic)
-					{
-						fontStyle |= FontStyle.Italic;
-					}
-					if (cellProps.IsStrike)
-					{
-						fontStyle |= FontStyle.Strikeout;
-					}
-					if (cellProps.IsUnderline)
-					{
-						fontStyle |= FontStyle.Underline;
-					}
-					// Only the style flags come from the cell; face and size stay those of
-					// DefaultFont. A font is set only when the cell names one.
-					dataGridViewCellStyle.Font = new Font(DefaultFont, fontStyle);
+					fontStyle |= FontStyle.Italic;
 				}
-				if (!string.IsNullOrEmpty(cellProps.FontColor))
+				if (cellProps.IsStrike)
 				{
-					// FontColor goes to FromHtml unchanged, so it must already be in a form
-					// FromHtml accepts.
-					dataGridViewCellStyle.ForeColor = ColorTranslator.FromHtml(cellProps.FontColor);
+					fontStyle |= FontStyle.Strikeout;
 				}
-				if (!string.IsNullOrEmpty(cellProps.BackgroundColor))
+				if (cellProps.IsUnderline)
 				{
-					// Skips the first three characters and keeps the next six as an HTML hex
-					// colour, so the value needs at least nine characters.
-					string text = "#" + cellProps.BackgroundColor.Substring(3, 6);
-					dataGridViewCellStyle.BackColor = ColorTranslator.FromHtml(text);
+					fontStyle |= FontStyle.Underline;
 				}
-				return dataGridViewCellStyle;
-        }
+				// Only the style flags come from the cell; face and size stay those of
+				// DefaultFont. A font is set only when the cell names one.
+				dataGridViewCellStyle.Font = new Font(DefaultFont, fontStyle);
+			}
+			if (!string.IsNullOrEmpty(cellProps.FontColor))
+			{
+				// FontColor goes to FromHtml unchanged, so it must already be in a form
+				// FromHtml accepts.
+				dataGridViewCellStyle.ForeColor = ColorTranslator.FromHtml(cellProps.FontColor);
+			}
+			if (!string.IsNullOrEmpty(cellProps.BackgroundColor))
+			{
+				// Skips the first three characters and keeps the next six as an HTML hex
+				// colour, so the value needs at least nine characters.
+				string text = "#" + cellProps.BackgroundColor.Substring(3, 6);
+				dataGridViewCellStyle.BackColor = ColorTranslator.FromHtml(text);
+			}
+			return dataGridViewCellStyle;
+		}
 
 		protected int SelectedDataAreaIndex
 		{
